@@ -19,6 +19,8 @@ namespace UnityEngine {
 		static int frameCount;
 		// Game time in seconds.
 		public static double time { get; private set; }
+		// The objects of the loaded scene.
+		public static IEnumerable<GameObject> objects { get { return GameObject.scene; } }
 
 		// Runs one frame, after the given game time has passed.
 		public static void Frame(double seconds = 0) {

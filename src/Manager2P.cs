@@ -108,20 +108,19 @@ public class Manager2P : MonoBehaviour {
         for (int i = 0; i < 9; i++) {
             Stanje[i] = -1;
         }
-        // Must run after Stanje is allocated, since Resetuj indexes it. Resetuj does not read its
-        // argument.
-        Resetuj(1);
-
-        mat = new int[3][];
-        for (int i = 0; i < 3; i++) {
-            mat[i] = new int[3];
-        }
-
         // Range(0, 100) gives 0 to 99, so X starts half the time. Otherwise Igrac1 keeps its
         // default false and O starts.
         int RandomTurn = Random.Range(0, 100);
         if (RandomTurn < 50) {
             Igrac1 = true;
+        }
+        // Must run after Stanje is allocated, since Resetuj indexes it, and after the starting
+        // player is picked, since it draws the turn indicator. Resetuj does not read its argument.
+        Resetuj(1);
+
+        mat = new int[3][];
+        for (int i = 0; i < 3; i++) {
+            mat[i] = new int[3];
         }
     }
 
@@ -130,7 +129,7 @@ public class Manager2P : MonoBehaviour {
         //O won - start saving results and print out showing who won.
         if (rez == 1) {
             //Print results
-            PorukaText.text = "          " + JePobedio[PlayerPrefs.GetInt("lokalizacija")];
+            PorukaText.text = "          " + JePobedio[PlayerPrefs.GetInt("Lokalizacija")];
             PorukaText.alignment = TextAlignment.Left;
             TeksturaPoruka.GetComponent<Renderer>().material = Oks;
             //Increment variables and save it
@@ -139,14 +138,14 @@ public class Manager2P : MonoBehaviour {
         //Tie - record the game, but noone has won.
         else if (rez == 2) {
             // A draw shows the empty-field material instead of a symbol.
-            PorukaText.text = Neresheno[PlayerPrefs.GetInt("lokalizacija")];
+            PorukaText.text = Neresheno[PlayerPrefs.GetInt("Lokalizacija")];
             PorukaText.alignment = TextAlignment.Center;
             TeksturaPoruka.GetComponent<Renderer>().material = PraznoPolje;
             brojNereseno = brojNereseno + 1;
         }
         //X won - do the same as previously with O, but with X now.
         else if (rez == 3) {
-            PorukaText.text = "          " + JePobedio[PlayerPrefs.GetInt("lokalizacija")];
+            PorukaText.text = "          " + JePobedio[PlayerPrefs.GetInt("Lokalizacija")];
             PorukaText.alignment = TextAlignment.Left;
             TeksturaPoruka.GetComponent<Renderer>().material = Iks;
             brojPobedaX = brojPobedaX + 1;

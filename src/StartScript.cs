@@ -840,20 +840,19 @@ public class StartScript : MonoBehaviour {
 		TekstoviStats [1].GetComponent<TextMesh> ().text = pomocni [1];
 		TekstoviStats [2].GetComponent<TextMesh> ().text = pomocni [2];
 		TekstoviStats [3].GetComponent<TextMesh> ().text = pomocni [3];
-		// These offsets count from the end of a 20-entry table. For example, Length - 2 is 18 and
-		// Length - 4 is 16. Adding a string to the end of any language table shifts what these
-		// labels show, and every table must keep the same length.
-		TekstoviStats [4].GetComponent<TextMesh> ().text = pomocni [pomocni.Length - 2];
-		TekstoviStats [5].GetComponent<TextMesh> ().text = pomocni [pomocni.Length - 2];
-		TekstoviStats [6].GetComponent<TextMesh> ().text = pomocni [pomocni.Length - 1];
-		TekstoviStats [7].GetComponent<TextMesh> ().text = pomocni [pomocni.Length - 1];
+		// Index 17 is X-wins and 18 O-wins, each shown in both statistics tables; 15 and 16 are
+		// the Reset 1P and Reset 2P buttons. Every table must keep these indices.
+		TekstoviStats [4].GetComponent<TextMesh> ().text = pomocni [17];
+		TekstoviStats [5].GetComponent<TextMesh> ().text = pomocni [17];
+		TekstoviStats [6].GetComponent<TextMesh> ().text = pomocni [18];
+		TekstoviStats [7].GetComponent<TextMesh> ().text = pomocni [18];
 		// Index 6 is the draw label and index 8 the two-player label, and they are shared across
 		// the statistics columns.
 		TekstoviStats [8].GetComponent<TextMesh> ().text = pomocni [6];
 		TekstoviStats [9].GetComponent<TextMesh> ().text = pomocni [6];
 		TekstoviStats [10].GetComponent<TextMesh> ().text = pomocni [8];
-		TekstoviStats [11].GetComponent<TextMesh> ().text = pomocni [pomocni.Length - 4];
-		TekstoviStats [12].GetComponent<TextMesh> ().text = pomocni [pomocni.Length - 3];
+		TekstoviStats [11].GetComponent<TextMesh> ().text = pomocni [15];
+		TekstoviStats [12].GetComponent<TextMesh> ().text = pomocni [16];
 
 		// Dont and HelpText are indexed by lok itself, so a lok beyond their last entry would
 		// throw here.

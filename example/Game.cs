@@ -141,8 +141,9 @@ public static class Game {
 			Input.Set(false, false, Input.mousePosition, words[1]);
 			Engine.Frame();
 		}
-		else if (command == "wait" && words.Length == 2) {
-			Engine.Wait(double.Parse(words[1], CultureInfo.InvariantCulture));
+		else if (command == "wait" && words.Length == 2
+				&& double.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out double seconds)) {
+			Engine.Wait(seconds);
 		}
 		else if (command == "send" && (words.Length == 3 || words.Length == 4)) {
 			// Otkljucaj comes only after a purchase, and the platform's stand-in answers unpaid.

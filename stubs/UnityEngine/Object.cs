@@ -109,7 +109,13 @@ namespace UnityEngine {
 			if (method == null) {
 				return false;
 			}
-			method.Invoke(this, method.GetParameters().Length == 0 ? null : new[] { value });
+			// As in Unity, a script's exception is logged and the frame goes on.
+			try {
+				method.Invoke(this, method.GetParameters().Length == 0 ? null : new[] { value });
+			}
+			catch (System.Exception e) {
+				Debug.Log(e.InnerException ?? e);
+			}
 			return true;
 		}
 	}

@@ -13,7 +13,6 @@ public class SplashScreenTests : GameTest {
 		Game.LoadSplash("1");
 		GameObject bare = new GameObject("Bare");
 		bare.AddComponent<SplashScreen>();
-		Assert.DoesNotContain("open the game", Output(() => Engine.Frame()));
-		Assert.Equal(1f, bare.transform.localScale.x);
+		Assert.Empty(Output(() => Engine.Frame()));
 	}
 }

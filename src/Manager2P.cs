@@ -214,6 +214,10 @@ public class Manager2P : MonoBehaviour {
 
     //Insert a symbol into the playing area.
     private void Unesi(int polje, int igrac) {
+        // While a result is shown the game is over, so a tap on a cell left empty marks nothing.
+        if (Poruka.activeSelf) {
+            return;
+        }
         //If we selected X, save it into playing area.
         if (igrac == 0) {
             // Marking a cell also hands the turn to the other player, before the board is redrawn.

@@ -13,6 +13,10 @@ public class Manager2PTests : GameTest {
 			Start();
 			string winner = k % 2 == 0 ? "Iks" : "Oks";
 			WinLine(Lines[k], winner);
+			// A tap on a cell left empty while the result shows neither marks it nor counts the win again.
+			string empty = "Polje" + Enumerable.Range(0, 9).Except(Lines[k]).ElementAt(2);
+			Game.Click(empty);
+			Assert.Equal("PraznoPolje", Look(empty));
 			Assert.Equal(new[] { k }, Enumerable.Range(0, 8).Where(i => Shown("Linija" + i)));
 			Assert.Equal(winner, Look("TeksturaPoruka"));
 			Assert.Equal("          wins!", Text("PorukaText"));

@@ -39,11 +39,11 @@ public class ThemeScript : MonoBehaviour {
 	}
 	private int pomocnaP=0;
 	private void PromeniTemu(int broj){
-		Texture txx = Resources.Load("Tema"+broj.ToString()+"/Iks") as Texture; Iks.mainTexture = txx;
-		Texture tx = Resources.Load("Tema"+broj.ToString()+"/Oks") as Texture; Oks.mainTexture = tx;
-		Texture tx1 = Resources.Load("Tema"+broj.ToString()+"/linija") as Texture; Linija.mainTexture = tx1;
-		Texture tx2 = Resources.Load("Tema"+broj.ToString()+"/pozadina") as Texture; Pozadina.mainTexture = tx2;
-		Texture tx3 = Resources.Load("Tema"+broj.ToString()+"/selected") as Texture; Selektor.mainTexture = tx3;
+		Iks.mainTexture = Resources.Load("Tema"+broj.ToString()+"/Iks") as Texture;
+		Oks.mainTexture = Resources.Load("Tema"+broj.ToString()+"/Oks") as Texture;
+		Linija.mainTexture = Resources.Load("Tema"+broj.ToString()+"/linija") as Texture;
+		Pozadina.mainTexture = Resources.Load("Tema"+broj.ToString()+"/pozadina") as Texture;
+		Selektor.mainTexture = Resources.Load("Tema"+broj.ToString()+"/selected") as Texture;
 		// A number outside 1 to 8 keeps the previous line sizes while still loading textures from
 		// that folder.
 		switch (broj) {

@@ -151,7 +151,7 @@ public class ThemeScript : MonoBehaviour {
 		RaycastHit rch;
 		Ray ray = Camera.main.ScreenPointToRay (tach + Vector3.forward*4.71f);//kad uzme vrednost na kameri uzme i z kuda ide pa saljemo u zavisnosti od toga
 		if(Physics.Raycast(ray,out rch,30f)){
-			return (rch.transform).name;
+			return rch.transform.name;
 		}
 		return string.Empty;
 	}

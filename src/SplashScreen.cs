@@ -17,7 +17,7 @@ public class SplashScreen : MonoBehaviour {
         // Orthographic size is half the visible height. For example, size 5 on a 1080x1920 screen
         // gives 10 by 5.625 world units. Width and height scale separately, so the image may
         // stretch.
-        float worldHeight = UnityEngine.Camera.main.orthographicSize * 2f;
+        float worldHeight = Camera.main.orthographicSize * 2f;
         float worldWidth = worldHeight / Screen.height * Screen.width;
 
         //Stretch the image over the whole screen.
